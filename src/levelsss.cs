@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class levelsss : MonoBehaviour {
+	/// <summary>
+	/// Static, so its value is kept across scene loads.
+	/// </summary>
+	public static bool levelss = false;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+}
