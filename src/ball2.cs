@@ -3,6 +3,10 @@ using UnityEngine;
 public class ball2 : MonoBehaviour {
 
 	public Transform racket2;
+	void OnCollisionEnter2D(Collision2D coll)
+	{
+		HandleCollision();
+	}
 	public void HandleCollision()
 	{
 		float rx = 0.6f;

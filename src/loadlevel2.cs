@@ -9,7 +9,7 @@ public class loadlevel2 : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// Set before LoadLevel so Game2 starts with levels true.
-		MApplication.levels =true;
+		levelsss.levelss =true;
 		Application.LoadLevel("Game2");
 	}
 	// Update is called once per frame
