@@ -24,7 +24,7 @@ public class ball2 : MonoBehaviour {
 			// Impulse is the offset times f/rx, e.g. offset (0.3, 0) gives (0.25, 0).
 			delta /= rx;
 			delta *= f;	
-			(rigidbody2D).AddForce(delta, ForceMode2D.Impulse);
+			rigidbody2D.AddForce(delta, ForceMode2D.Impulse);
 			GameObject.Find("Hit").GetComponent<AudioSource>().Play();
 			GameObject.Find("Main Camera").GetComponent<Game>().plaeyr1 ++;
 		} else { 

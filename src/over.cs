@@ -11,7 +11,7 @@ public class over : MonoBehaviour {
 		if(other.tag == "ball")
 		{
 			// Each ball entry spawns a new copy of Game's finish object.
-			var gg = Instantiate(GameObject.Find("Main Camera").GetComponent<Game>().finish) as GameObject;
+			Instantiate(GameObject.Find("Main Camera").GetComponent<Game>().finish);
 		}
 	}
 	// Update is called once per frame
