@@ -6,16 +6,15 @@ public class level : MScene {
 	{
 		base.InitGui();
 		
-		var t = getButton("BackBtn");
+		var backBtn = getButton("BackBtn");
 
 		// onDown does nothing; only a click returns to Menu.
-		t.onDown = (MButton a) => { return; };
+		backBtn.onDown = (MButton a) => { };
 		
-		t.onClick = (MButton a) =>
+		backBtn.onClick = (MButton a) =>
 		{
 			Debug.Log ("сссссссссссс");
 			Application.LoadLevel("Menu");
-			return;
 		};
 	}
 }
