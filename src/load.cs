@@ -17,8 +17,8 @@ public class load : MonoBehaviour {
 			// zol is read before the increment, so the picture shows the mood before this hit.
 			int zol = GameObject.Find("Main Camera").GetComponent<Game>().zol;
 			int id = GetComponent<GryzID>().IDGryz;
-			gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(setBask(id));
-			GameObject.Find("Jerk").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(setingk(zol));
+			gameObject.GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(brokenSpriteName(id));
+			GameObject.Find("Jerk").GetComponent<SpriteRenderer>().sprite = Resources.Load<Sprite>(moodSpriteName(zol));
 			GameObject.Find("Jerk").GetComponent<Animator>().SetTrigger("start");
 			
 			var game = GameObject.Find("Main Camera").GetComponent<Game>();
@@ -31,7 +31,7 @@ public class load : MonoBehaviour {
 	/// <summary>
 	/// Maps a GryzID to its broken sprite name under Resources.
 	/// </summary>
-	private string setBask(int id)
+	private string brokenSpriteName(int id)
 	{
 		switch(id)
 		{
@@ -50,9 +50,9 @@ public class load : MonoBehaviour {
 	/// <summary>
 	/// Mood levels 0..7 go from normal through angry to wrath.
 	/// </summary>
-	private string setingk(int it)
+	private string moodSpriteName(int mood)
 	{
-		switch(it)
+		switch(mood)
 		{
 		case 0: 
 			return "c_e_normal1";
