@@ -5,9 +5,9 @@ using UnityEngine;
 var play = Make<loadlevel>("Play");
 var play2 = Make<loadlevel2>("Play2");
 play2.SendMessage("OnMouseDown");
-Console.WriteLine("menu: loadlevel2 loads " + Application.loadedLevelName + ", levelss " + levelsss.levelss);
+Console.WriteLine("menu: loadlevel2 loads " + Application.loadedLevelName + ", levels " + levelsss.levels);
 play.SendMessage("OnMouseDown");
-Console.WriteLine("menu: loadlevel loads " + Application.loadedLevelName + ", levelss " + levelsss.levelss);
+Console.WriteLine("menu: loadlevel loads " + Application.loadedLevelName + ", levels " + levelsss.levels);
 
 var game = new GameObject("Main Camera").AddComponent<Game>();
 game.finish = new GameObject("finish");

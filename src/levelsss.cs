@@ -4,7 +4,7 @@ public class levelsss : MonoBehaviour {
 	/// <summary>
 	/// Static, so its value is kept across scene loads.
 	/// </summary>
-	public static bool levelss = false;
+	public static bool levels = false;
 	// Use this for initialization
 	void Start () {
 	

@@ -9,7 +9,7 @@ public class loadlevel : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// levels false goes with Game; loadlevel2 sets true for Game2.
-		levelsss.levelss = false;
+		levelsss.levels = false;
 		Application.LoadLevel("Game");
 	}
 	// Update is called once per frame

@@ -9,7 +9,7 @@ public class loadlevel2 : MonoBehaviour {
 	void OnMouseDown()
 	{
 		// Set before LoadLevel so Game2 starts with levels true.
-		levelsss.levelss =true;
+		levelsss.levels =true;
 		Application.LoadLevel("Game2");
 	}
 	// Update is called once per frame

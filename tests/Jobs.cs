@@ -137,10 +137,10 @@ public class Jobs
 	public void MenuButtonsSetTheFlagAndLoadTheirGame()
 	{
 		Make<loadlevel2>("Play2").SendMessage("OnMouseDown");
-		Assert.True(levelsss.levelss);
+		Assert.True(levelsss.levels);
 		Assert.Equal("Game2", Application.loadedLevelName);
 		Make<loadlevel>("Play").SendMessage("OnMouseDown");
-		Assert.False(levelsss.levelss);
+		Assert.False(levelsss.levels);
 		Assert.Equal("Game", Application.loadedLevelName);
 	}
 
