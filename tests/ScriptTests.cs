@@ -4,12 +4,12 @@ using H = knopkiresize.HorizontalAlignment;
 using V = knopkiresize.VerticalAlignment;
 
 // Each test starts a new scene, builds its objects and sends them Unity's messages.
-public class Jobs
+public class ScriptTests
 {
 	Game game;
 	Transform racket;
 
-	public Jobs()
+	public ScriptTests()
 	{
 		Application.LoadLevel("Game");
 		game = new GameObject("Main Camera").AddComponent<Game>();
