@@ -108,8 +108,7 @@ public class SpriteRenderer : Renderer { public Sprite sprite; }
 public class Rigidbody2D : Component
 {
 	public Vector2 velocity;
-	public float mass = 1;
-	public void AddForce(Vector2 force, ForceMode2D mode) { velocity.x += force.x / mass; velocity.y += force.y / mass; }
+	public void AddForce(Vector2 force, ForceMode2D mode) { velocity.x += force.x; velocity.y += force.y; }
 }
 
 public class AudioSource : Component
